@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Surveys_Admin.Lib;
+using Surveys_Admin.Exception;
+using Surveys_Admin.WS;
+using Word = Microsoft.Office.Interop.Word;
+using Surveys_Admin.Properties;
+
+namespace Surveys_Admin.Forms {
+	public partial class FQuestionnaire : Form {
+		#region TreeView
+
+		private void toolStripMenuItemPassword_Click(object sender, EventArgs e) {
+			try {
+				// The selected node's Tag must hold a WS.Survey; an expired session closes the
+				// dialog silently.
+				FPassword frmPassword = new FPassword(((WS.Survey)treeViewGeneral.SelectedNode.Tag).MyIdSurvey, this);
+				frmPassword.ShowDialog();
+			} catch (InvalidSessionException) {
+			}
+		}
+
+		private void toolStripMenuItemURL_Click(object sender, EventArgs e) {
+			viewError("¿Desea copiar al portapapeles la URL de la encuesta con preguntas con texto alternativo?", 8, ((WS.Survey)treeViewGeneral.SelectedNode.Tag).MyIdSurvey);
+
+		}
+
+		private void ToolStripMenuItemExport_Click(object sender, EventArgs e) {
+			try {
+				// Export format is chosen by the menu item's Name, so renaming an item in the
+				// designer stops its export.
+				if ((sender as ToolStripMenuItem).Name.Equals("ToolStripMenuItemCVS"))
+					export((WS.Survey)treeViewGeneral.SelectedNode.Tag, "CSV");
+				else if ((sender as ToolStripMenuItem).Name.Equals("ToolStripMenuItemExcel"))
+					export((WS.Survey)treeViewGeneral.SelectedNode.Tag, "Excel");
+				else if ((sender as ToolStripMenuItem).Name.Equals("ToolStripMenuItemPDF"))
+					export((WS.Survey)treeViewGeneral.SelectedNode.Tag, "Pdf");
+				else if ((sender as ToolStripMenuItem).Name.Equals("toolStripMenuItemWord"))
+					export((WS.Survey)treeViewGeneral.SelectedNode.Tag, "Word");
+			} catch (InvalidSessionException) {
+			}
+		}
+
+		private void publicToolStripMenuItem_Click(object sender, EventArgs e) {
+			viewError("¿Desea que aparezca publicada la encuesta en la Web?", 9, ((WS.Survey)treeViewGeneral.SelectedNode.Tag).MyIdSurvey);
+		}
+		#endregion
+
+		#region KeyEvents
+
+		private void survey_KeyPress(object sender, KeyPressEventArgs e) {
+			// Enter (13) confirms the survey step; the click handler is called with null
+			// arguments, so it must not rely on sender or event args.
+			if (e.KeyChar == (char)13) {
+				buttonSurveyOK_Click(null, null);
+			} else {
+				escape_KeyPress(sender, e);
+			}
+		}
+
+		private void block_KeyPress(object sender, KeyPressEventArgs e) {
+			if (e.KeyChar == (char)13) {
+				buttonBlockOK_Click(null, null);
+			} else {
+				escape_KeyPress(sender, e);
+			}
+		}
+
+		private void block2_KeyPress(object sender, KeyPressEventArgs e) {
+			if (e.KeyChar == (char)13) {
+				buttonAddQuestions_Click(null, null);
+			} else {
+				escape_KeyPress(sender, e);
+			}
+		}
+
+		private void question_KeyPress(object sender, KeyPressEventArgs e) {
+			if (e.KeyChar == (char)13) {
+				// The button is passed as sender, unlike the other Enter handlers, so that handler
+				// can rely on its sender.
+				buttonNewQuestion_Click(buttonNewQuestion, null);
+			} else {
+				escape_KeyPress(sender, e);
+			}
+
+		}
+
+		private void question2_KeyPress(object sender, KeyPressEventArgs e) {
+			// With Enter, the response editor tab currently shown decides the add action: the
+			// categorical tab adds a category, the ordinal tab adds an interval; if neither tab is
+			// present, the key falls through to the Escape check.
+			if (e.KeyChar == (char)13 && tabControlResponses.TabPages.Contains(tabPageCatRadio)) {
+				buttonAddCatR_Click(null, null);
+			} else if (e.KeyChar == (char)13 && tabControlResponses.TabPages.Contains(tabPageOrdInt)) {
+				buttonOrdIntAdd_Click(null, null);
+			} else {
+				escape_KeyPress(sender, e);
+			}
+		}
+
+		/// <summary>
+		/// Every editing step routes non-Enter keys here; only Escape (27) resets the form to its
+		/// "new" state, while other keys are ignored.
+		/// </summary>
+		private void escape_KeyPress(object sender, KeyPressEventArgs e) {
+			if (e.KeyChar == (char)27) {
+				adapterInterface("new", null, "");
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing) {
+			if (disposing && (components != null)) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
