@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Surveys_Admin.Lib;
 using Surveys_Admin.Exception;
 using Surveys_Admin.WS;
-using Word = Microsoft.Office.Interop.Word;
 using Surveys_Admin.Properties;
 
 namespace Surveys_Admin.Forms {
