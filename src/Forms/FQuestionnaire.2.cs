@@ -497,8 +497,8 @@ namespace Surveys_Admin.Forms
         private void updateTabResponses(TabPage tab)
         {
             this.panelResponse.Visible = false;
-            // The collection is changed while it is being enumerated.
-            foreach (TabPage tabpage in this.tabControlResponses.TabPages)
+            // A copy is enumerated: Mono's enumerator skips pages when the collection changes.
+            foreach (TabPage tabpage in new System.Collections.ArrayList(this.tabControlResponses.TabPages))
             {
                 this.tabControlResponses.TabPages.Remove(tabpage);
             }
@@ -1239,7 +1239,9 @@ namespace Surveys_Admin.Forms
 
         private void tabPageBlock_Enter(object sender, EventArgs e)
         {
-            this.activateTabs(this.tabPageQuestions, 0);
+            // Mono raises Enter while tabControl1 is still changing its selection, so the tab is
+            // removed once that change has finished.
+            this.BeginInvoke((MethodInvoker)delegate { this.activateTabs(this.tabPageQuestions, 0); });
         }
         
     }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Surveys_Admin.Exception;
 using Surveys_Admin.WS;
 using Surveys_Admin.Properties;
+using Surveys_Admin.Synchronize;
 
 namespace Surveys_Admin.Forms {
 	public partial class FQuestionnaire : Form {
@@ -104,6 +105,65 @@ namespace Surveys_Admin.Forms {
 		private void escape_KeyPress(object sender, KeyPressEventArgs e) {
 			if (e.KeyChar == (char)27) {
 				adapterInterface("new", null, "");
+			}
+		}
+		#endregion
+
+		#region MenuStrip
+
+		private void toolStripMenuItemEditSurvey_Click(object sender, EventArgs e) {
+			try {
+				adapterInterface("editSurvey", null, "");
+			} catch (InvalidSessionException) {
+			}
+		}
+
+		private void toolStripMenuItemDeleteSurvey_Click(object sender, EventArgs e) {
+			try {
+				adapterInterface("deleteSurvey", null, "");
+			} catch (InvalidSessionException) {
+			}
+		}
+
+		private void toolStripMenuItemEditBlock_Click(object sender, EventArgs e) {
+			try {
+				adapterInterface("editBlock", null, "editBlock");
+			} catch (InvalidSessionException) {
+			}
+		}
+
+		private void toolStripMenuItemDeleteBlock_Click(object sender, EventArgs e) {
+			try {
+				adapterInterface("editSurvey", null, "deleteBlock");
+			} catch (InvalidSessionException) {
+			}
+		}
+
+		private void toolStripMenuItemNewQuestion_Click(object sender, EventArgs e) {
+			try {
+				adapterInterface("editSurvey", null, "question");
+			} catch (InvalidSessionException) {
+			}
+		}
+
+		private void toolStripMenuItemSendSurveys_Click(object sender, EventArgs e) {
+			try {
+				new ConnectionPPC(this).sendInfoSurveys();
+			} catch (InvalidSessionException) {
+			}
+		}
+
+		private void toolStripMenuItemSendSurvey_Click(object sender, EventArgs e) {
+			try {
+				new ConnectionPPC(this).sendSurvey();
+			} catch (InvalidSessionException) {
+			}
+		}
+
+		private void toolStripMenuItemReceiveResults_Click(object sender, EventArgs e) {
+			try {
+				new ConnectionPPC(this).receiveResults();
+			} catch (InvalidSessionException) {
 			}
 		}
 		#endregion
