@@ -35,7 +35,7 @@ namespace Surveys_Admin.Forms
                     textBoxTitle.Text = "";
                     richTextBoxDesc.Text = "";
                     richTextBoxMessageEnd.Text = "";
-                    date.Text = DateTime.Today.ToString();
+                    date.Value = DateTime.Today;
                     richTextBoxAuthors.Text = "";
                     //Mostramos panel para que el usuario añada categorias.
                     tableLayoutPanel24.Visible = true;
@@ -119,7 +119,7 @@ namespace Surveys_Admin.Forms
                 textBoxTitle.Text = s.MyTitle;
                 richTextBoxDesc.Text = s.MyDescription;
                 richTextBoxMessageEnd.Text = s.MyEndMessage;
-                date.Text = s.MyDate.ToString();
+                date.Value = s.MyDate;
                 richTextBoxAuthors.Text = s.MyAuthors;
                 textBoxOrg.Text = s.MyOrganization;
             }
@@ -1239,9 +1239,13 @@ namespace Surveys_Admin.Forms
 
         private void tabPageBlock_Enter(object sender, EventArgs e)
         {
-            // Mono raises Enter while tabControl1 is still changing its selection, so the tab is
-            // removed once that change has finished.
-            this.BeginInvoke((MethodInvoker)delegate { this.activateTabs(this.tabPageQuestions, 0); });
+            // Mono raises Enter while tabControl1 is still changing its selection, and also when a
+            // click there opens the question tab: the tab is removed once the change has finished,
+            // if the block tab is the one shown.
+            this.BeginInvoke((MethodInvoker)delegate {
+                if (this.tabControl1.SelectedTab == this.tabPageBlock)
+                    this.activateTabs(this.tabPageQuestions, 0);
+            });
         }
         
     }

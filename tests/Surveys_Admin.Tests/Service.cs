@@ -3,7 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using Surveys_Admin.Configuration;
+using Surveys_Admin.Forms;
 using Surveys_Admin.Utils;
 using Surveys_Admin.WS;
 
@@ -50,6 +52,27 @@ namespace Surveys_Admin.Tests
 			login.pass = Security.encrypt("admin");
 			Connection.ws.LoginValue = login;
 			Config.session = Connection.ws.SoapSecure().ToString();
+		}
+
+		/// <summary>Fills the sign-in window and clicks Conectar, as the user does.</summary>
+		public static void connect(Form fc, string login, string password)
+		{
+			Ui.Find<TextBox>(fc, "textBoxLogin").Text = login;
+			Ui.Find<TextBox>(fc, "textBoxPwd").Text = password;
+			Ui.Find<Button>(fc, "button1").PerformClick();
+		}
+
+		/// <summary>Starts as Program.Main does: the main window, signed in through FConnection.</summary>
+		public static FQuestionnaire openWindow()
+		{
+			Config.url = Url;
+			Config.session = "-1";
+			FQuestionnaire f = new FQuestionnaire();
+			FConnection fc = new FConnection(f, true);
+			fc.Show();
+			connect(fc, "admin", "admin");
+			f.Show();
+			return f;
 		}
 	}
 }

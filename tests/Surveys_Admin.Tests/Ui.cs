@@ -61,7 +61,9 @@ namespace Surveys_Admin.Tests
 				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
 				if (top == null || top == current) return;
 				current = top;
-				Seen.Add(top.Text + ": " + texts(top));
+				// Mono's MessageBox draws its message: it is read from the form's field.
+				System.Reflection.FieldInfo message = top.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				Seen.Add(top.Text + ": " + (message != null ? message.GetValue(top) + " | " : "") + texts(top));
 				object answer = answers.Count > 0 ? answers.Dequeue() : null;
 				if (answer is Action<Form>) ((Action<Form>)answer)(top);
 				else Click(top, answer as string ?? "OK");
