@@ -96,7 +96,7 @@ namespace Surveys_Admin.Tests
 			Ui.Run(() =>
 			{
 				// Without it the backslash paths of ConnectionPPC name no folder and the upload fails.
-				Assert.False(string.IsNullOrEmpty(Environment.GetEnvironmentVariable("MONO_IOMAP")), "run the tests with MONO_IOMAP=all, as .ci/run does");
+				Assert.False(string.IsNullOrEmpty(Environment.GetEnvironmentVariable("MONO_IOMAP")), "run the tests with MONO_IOMAP=all, as test.runsettings does");
 				Service.signIn();
 				Survey s = survey("PDA resultados");
 				int q = Connection.ws.listQuestionsWS(session(), s.MyIdSurvey, Connection.ws.listBlocksWS(session(), s.MyIdSurvey)[0].MyIdBlock)[0].MyIdQuestion;

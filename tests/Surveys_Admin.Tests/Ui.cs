@@ -65,8 +65,12 @@ namespace Surveys_Admin.Tests
 				System.Reflection.FieldInfo message = top.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 				Seen.Add(top.Text + ": " + (message != null ? message.GetValue(top) + " | " : "") + texts(top));
 				object answer = answers.Count > 0 ? answers.Dequeue() : null;
-				if (answer is Action<Form>) ((Action<Form>)answer)(top);
-				else Click(top, answer as string ?? "OK");
+				// Posted, so that the timer ticks again for a dialog that the answer opens.
+				top.BeginInvoke((MethodInvoker)delegate
+				{
+					if (answer is Action<Form>) ((Action<Form>)answer)(top);
+					else Click(top, answer as string ?? "OK");
+				});
 			}
 
 			public void Dispose() { timer.Stop(); timer.Dispose(); }
