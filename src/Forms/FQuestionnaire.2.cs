@@ -1075,11 +1075,11 @@ namespace Surveys_Admin.Forms
                 }
                 listViewRespCatR.Items.Clear();
                 //Recogemos datos.
-                for (; resto < data.Length; resto += 2)
+                for (; resto < data.Length; resto++)
                 {
                     // Each categorical response takes three consecutive fields starting at index
-                    // 9: response text, use flag, and jump target. The two inline increments plus
-                    // the loop's "+= 2" advance by exactly three per response, so data.Length
+                    // 9: response text, order, and jump target. The two inline increments plus
+                    // the loop's own advance by exactly three per response, so data.Length
                     // minus 9 must be a multiple of three or the jump read runs past the end.
                     this.listViewRespCatR.Items.Add(data[resto++]);
                     this.listViewRespCatR.Items[cont].SubItems.Add(data[resto++]);
@@ -1183,6 +1183,7 @@ namespace Surveys_Admin.Forms
                     job[cont++] = data[resto + 3];
                 }
                 cquest.loadValuesLikert(int.Parse(data[10]), job);
+                this.checkBoxOrdLikDef.Checked = data[11].Equals("1");
             }
             else if (typeQuest[0].Equals("ordinal") && typeQuest[1].Equals("interval"))
             {
@@ -1203,7 +1204,7 @@ namespace Surveys_Admin.Forms
                 }
                 listViewOrdInterval.Items.Clear();
 
-                for (; resto < data.Length; resto += 2)
+                for (; resto < data.Length; resto++)
                 {
                     // Ordinal interval responses use the same three-field layout as categorical
                     // responses: two values and a jump target, advancing three fields per entry
