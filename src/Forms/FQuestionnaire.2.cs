@@ -135,7 +135,7 @@ namespace Surveys_Admin.Forms
                 case "editSurvey":
                     labelTitleBlocks.Text = "Nuevo Bloque";
                     pictureBoxBlocks.Image = Surveys_Admin.Properties.Resources.newblock48;
-                    label1.Text = "Introduzca los datos del Bloque.";
+                    label5.Text = "Introduzca los datos del Bloque.";
                     textBoxTitleBl.Text = "";
                     richTextBoxDescBl.Text = "";
                     buttonBlockOK.Text = "Añadir";
@@ -149,7 +149,7 @@ namespace Surveys_Admin.Forms
                 case "editBlock":
                     labelTitleBlocks.Text = "Modificar Bloque";
                     pictureBoxBlocks.Image = Surveys_Admin.Properties.Resources.editBlock48;
-                    label1.Text = "Modifique los datos del Bloque que ha seleccionado.";
+                    label5.Text = "Modifique los datos del Bloque que ha seleccionado.";
                     textBoxTitleBl.Text = bl.MyTitle;
                     richTextBoxDescBl.Text = bl.MyDescription;
                     buttonBlockOK.Text = "Modificar";
