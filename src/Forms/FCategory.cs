@@ -59,7 +59,7 @@ namespace Surveys_Admin.Forms {
 						this.Text = "Consultar Categoría";
 						pictureBox1.Image = global::Surveys_Admin.Properties.Resources.consCategory48;
 						buttonOK.Text = "Cerrar";
-						buttonOK.Location = new System.Drawing.Point(150, 205);
+						buttonOK.Left = (ClientSize.Width - buttonOK.Width) / 2;
 						buttonCancel.Visible = false;
 						this.CancelButton = buttonOK;
 					}
