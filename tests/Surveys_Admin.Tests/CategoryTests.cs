@@ -31,15 +31,6 @@ namespace Surveys_Admin.Tests
 			((ToolStripMenuItem)typeof(FQuestionnaire).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
 		}
 
-		/// <summary>
-		/// An answer that clicks the button after the answer returns: Mono does not fire a timer
-		/// again while its tick runs, so a dialog that the click opens is answered only this way.
-		/// </summary>
-		private static Action<Form> click(string text)
-		{
-			return fc => fc.BeginInvoke((Action)(() => Ui.Click(fc, text)));
-		}
-
 		/// <summary>An answer that types name and description into FCategory and clicks Aceptar.</summary>
 		private static Action<Form> fill(string name, string desc)
 		{
@@ -47,7 +38,7 @@ namespace Surveys_Admin.Tests
 			{
 				Ui.Find<TextBox>(fc, "textBoxName").Text = name;
 				Ui.Find<RichTextBox>(fc, "richTextBoxDesc").Text = desc;
-				click("Aceptar")(fc);
+				Ui.Click(fc, "Aceptar");
 			};
 		}
 
@@ -109,7 +100,7 @@ namespace Surveys_Admin.Tests
 			Ui.Run(() =>
 			{
 				FQuestionnaire f = windowWith("Cat Borrar");
-				using (Ui.Dialogs d = new Ui.Dialogs(click("Eliminar"), "Yes"))
+				using (Ui.Dialogs d = new Ui.Dialogs("Eliminar", "Yes"))
 				{
 					treeMenu(f, "Cat Borrar", "toolStripMenuItemDel");
 					Assert.Contains(d.Seen, s => s.Contains("¿Está seguro de que desea eliminar la categoría 'Cat Borrar'?"));
@@ -180,7 +171,7 @@ namespace Surveys_Admin.Tests
 				FQuestionnaire f = windowWith("Cat Llena");
 				Connection.ws.createSurveyWS(session, "Cat Encuesta", "", "Cat Llena", DateTime.Today, "", "", "", "");
 				f.createTreeGeneral();
-				using (Ui.Dialogs d = new Ui.Dialogs(click("Eliminar"), "Yes", "Aceptar", "Cancelar"))
+				using (Ui.Dialogs d = new Ui.Dialogs("Eliminar", "Yes", "Aceptar", "Cancelar"))
 				{
 					treeMenu(f, "Cat Llena", "toolStripMenuItemDel");
 					Assert.Contains(d.Seen, s => s.Contains("No se puede eliminar la categoría porque contiene encuestas"));

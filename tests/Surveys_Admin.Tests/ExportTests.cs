@@ -55,17 +55,13 @@ namespace Surveys_Admin.Tests
 			};
 		}
 
-		/// <summary>
-		/// Answers FExport: the separator's radio, then Aceptar. The click is posted: Mono's timer
-		/// that answers the dialogs does not tick again while it is busy, and the click opens
-		/// the "exported" message.
-		/// </summary>
+		/// <summary>Answers FExport: the separator's radio, then Aceptar.</summary>
 		private static Action<Form> separator(string radio)
 		{
 			return fe =>
 			{
 				Ui.Find<RadioButton>(fe, radio).Checked = true;
-				fe.BeginInvoke((Action)(() => Ui.Click(fe, "Aceptar")));
+				Ui.Click(fe, "Aceptar");
 			};
 		}
 

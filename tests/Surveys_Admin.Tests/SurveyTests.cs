@@ -55,15 +55,6 @@ namespace Surveys_Admin.Tests
 			((ToolStripMenuItem)typeof(FQuestionnaire).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
 		}
 
-		/// <summary>
-		/// Clicks the dialog's button once the answer has returned: Mono does not tick a timer again
-		/// inside its own Tick, so a dialog the click opens is then answered by the next item.
-		/// </summary>
-		private static Action<Form> later(string button)
-		{
-			return d => d.BeginInvoke(new Action(() => Ui.Click(d, button)));
-		}
-
 		private static void next(FQuestionnaire f)
 		{
 			Ui.Find<Button>(f, "buttonSurveyOk").PerformClick();
@@ -272,13 +263,13 @@ namespace Surveys_Admin.Tests
 			{
 				Survey s = make("Surveys: encuesta con URL");
 				FQuestionnaire f = Service.openWindow();
-				using (Ui.Dialogs d = new Ui.Dialogs(later("Sí"), "Aceptar"))
+				using (Ui.Dialogs d = new Ui.Dialogs("Sí", "Aceptar"))
 				{
 					menu(f, "toolStripMenuItemURL", "Surveys: encuesta con URL");
 					Assert.Contains(d.Seen, x => x.Contains("La URL se ha copiado al portapapeles"));
 				}
 				Assert.Equal("http://localhost/encuestas/encuesta.aspx?id=" + s.MyIdSurvey + "&simple=1", Clipboard.GetText());
-				using (new Ui.Dialogs(later("No"), "Aceptar"))
+				using (new Ui.Dialogs("No", "Aceptar"))
 				{
 					menu(f, "toolStripMenuItemURL", "Surveys: encuesta con URL");
 				}
@@ -319,7 +310,7 @@ namespace Surveys_Admin.Tests
 				{
 					Ui.Find<TextBox>(d, "textBoxPwd1").Text = p1;
 					Ui.Find<TextBox>(d, "textBoxPwd2").Text = p2;
-					later("Aceptar")(d);
+					Ui.Click(d, "Aceptar");
 				};
 				using (Ui.Dialogs d = new Ui.Dialogs(type("nueva", "otra"), "Aceptar", type("", ""), "Aceptar", type("nueva", "nueva"), "Aceptar"))
 				{
