@@ -342,6 +342,11 @@ namespace Surveys_Admin.Forms
             // Contains check keeps the page from being added twice.
             if (op == 0)
             {
+                // Mono's tab control reads its selected page while a page is removed, before it
+                // moves its selected index, and fails when that index is then past the end: the
+                // first page is selected first when the removed one is at or before it.
+                if (tabControl1.TabPages.Contains(tab) && tabControl1.SelectedIndex >= tabControl1.TabPages.IndexOf(tab))
+                    tabControl1.SelectedIndex = 0;
                 tabControl1.TabPages.Remove(tab);
             }
             else
