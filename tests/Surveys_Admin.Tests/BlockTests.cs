@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -60,11 +59,10 @@ namespace Surveys_Admin.Tests
 		}
 
 		/// <summary>
-		/// Chooses the survey and the block in FBlock and clicks its OK button; the dialogs that
-		/// click opens get the answers given (a busy timer does not tick again), their texts go to
-		/// seen. FBlock is cancelled if it stays open.
+		/// Chooses the survey and the block in FBlock and clicks its OK button; FBlock is cancelled
+		/// if it stays open.
 		/// </summary>
-		private static Action<Form> pick(Survey s, string block, List<string> seen, params object[] answers)
+		private static Action<Form> pick(Survey s, string block)
 		{
 			return fb =>
 			{
@@ -72,11 +70,7 @@ namespace Surveys_Admin.Tests
 				c.SelectedIndex = c.Items.IndexOf(s.MyTitle);
 				ListBox l = Ui.Find<ListBox>(fb, "listBoxBlocks");
 				l.SelectedIndex = l.Items.IndexOf(block);
-				using (Ui.Dialogs d = new Ui.Dialogs(answers))
-				{
-					Ui.Find<Button>(fb, "buttonOK").PerformClick();
-					seen.AddRange(d.Seen);
-				}
+				Ui.Find<Button>(fb, "buttonOK").PerformClick();
 				if (fb.DialogResult == DialogResult.None) Ui.Click(fb, "Cancelar");
 			};
 		}
@@ -145,7 +139,7 @@ namespace Surveys_Admin.Tests
 				open(f, s);
 				f.textBoxTitleBl.Focus();
 				Assert.True(f.textBoxTitleBl.Focused);
-				using (Ui.Dialogs d = new Ui.Dialogs(pick(s, "Bloque edición", new List<string>())))
+				using (Ui.Dialogs d = new Ui.Dialogs(pick(s, "Bloque edición")))
 					click(f, "toolStripMenuItemEditBlock");
 				Assert.Equal("editBlock", f.tipo);
 				Assert.Equal("Bloque edición", f.textBoxTitleBl.Text);
@@ -198,10 +192,11 @@ namespace Surveys_Admin.Tests
 				Connection.ws.createBlockWS(session, "Bloque baja", "", s.MyIdSurvey, 1);
 				Connection.ws.createBlockWS(session, "Bloque baja queda", "", s.MyIdSurvey, 2);
 				Connection.ws.getBlockWS(session, "Bloque baja", other.MyIdSurvey, 1, -1);
-				List<string> seen = new List<string>();
-				using (Ui.Dialogs d = new Ui.Dialogs(pick(s, "Bloque baja", seen, "Sí")))
+				using (Ui.Dialogs d = new Ui.Dialogs(pick(s, "Bloque baja"), "Sí"))
+				{
 					click(f, "toolStripMenuItemDeleteBlock");
-				Assert.Contains(seen, x => x.StartsWith("Eliminar") && x.Contains("'Bloque baja'"));
+					Assert.Contains(d.Seen, x => x.StartsWith("Eliminar") && x.Contains("'Bloque baja'"));
+				}
 				Assert.Equal(new[] { "Bloque baja queda" }, blocksOf(s));
 				Assert.Equal(new[] { "Bloque baja queda" }, listed(f));
 				Assert.Equal("1", f.listViewBlocks.Items[0].SubItems[1].Text);
@@ -249,16 +244,17 @@ namespace Surveys_Admin.Tests
 					Connection.ws.createItemWS(session, from.MyIdSurvey, b.MyIdBlock, q.MyIdQuestion, new[] { -1 }, 1);
 				}
 				open(f, s);
-				using (Ui.Dialogs d = new Ui.Dialogs(pick(from, "Bloque copia", new List<string>())))
+				using (Ui.Dialogs d = new Ui.Dialogs(pick(from, "Bloque copia")))
 					Ui.Find<Button>(f, "buttonCopyBlock").PerformClick();
 				Assert.Equal(new[] { "Bloque copia" }, listed(f));
 				Assert.Equal(new[] { "¿Copia uno?", "¿Copia dos?" }, Connection.ws.listQuestionsWS(session, s.MyIdSurvey, b.MyIdBlock).Select(q => q.MyQuestion).ToArray());
 				Assert.Equal(2, f.treeViewSurvey.Nodes[0].Nodes[0].Nodes[0].Nodes.Count);
 
-				List<string> seen = new List<string>();
-				using (Ui.Dialogs d = new Ui.Dialogs(pick(from, "Bloque copia", seen, "Aceptar")))
+				using (Ui.Dialogs d = new Ui.Dialogs(pick(from, "Bloque copia"), "Aceptar"))
+				{
 					Ui.Find<Button>(f, "buttonCopyBlock").PerformClick();
-				Assert.Contains(seen, x => x.Contains("El bloque ya existe en la encuesta."));
+					Assert.Contains(d.Seen, x => x.Contains("El bloque ya existe en la encuesta."));
+				}
 				Assert.Equal(new[] { "Bloque copia" }, blocksOf(s));
 				f.Dispose();
 			});
