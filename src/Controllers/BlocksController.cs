@@ -192,11 +192,16 @@ namespace Surveys_Admin.Controllers {
                     idSurvey = surv.MyIdSurvey;
                 // A block with the same title is looked up first and, if found, linked at the next
                 // position; -1 as source survey is used when none is given.
+                Block copied = bl;
                 bl = Connection.ws.getBlockWS(int.Parse(Config.session), bl.MyTitle, fquest.getCsurvey().surv.MyIdSurvey, (fquest.listViewBlocks.Items.Count + 1), idSurvey);
                 if(bl == null) {
-                    // When no such block exists, the block is created from the title and
-                    // description boxes, not from the copied block.
-                    bl = Connection.ws.createBlockWS(int.Parse(Config.session), fquest.textBoxTitleBl.Text, fquest.richTextBoxDescBl.Text, fquest.getCsurvey().surv.MyIdSurvey, (fquest.listViewBlocks.Items.Count + 1));
+                    // When no such block exists, it is created from the copied block's title and
+                    // description.
+                    bl = Connection.ws.createBlockWS(int.Parse(Config.session), copied.MyTitle, copied.MyDescription, fquest.getCsurvey().surv.MyIdSurvey, (fquest.listViewBlocks.Items.Count + 1));
+                }
+                if(bl == null) {
+                    fquest.viewError("El bloque no se ha podido añadir, se ha producido un error", 1, 0);
+                    return;
                 }
                 this.blocks.Add(bl);
                 this.fquest.updateList(this.blocks[this.blocks.Count - 1].MyTitle, this.fquest.listViewBlocks, "", "");

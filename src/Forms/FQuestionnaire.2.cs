@@ -63,10 +63,13 @@ namespace Surveys_Admin.Forms
                     date.Enabled = false;
                     richTextBoxAuthors.ReadOnly = true;
                     comboBoxCategory.Items.Clear();
-                    // Only the survey's first category is shown; this indexes the result without a
-                    // null or empty check, unlike the edit branch below.
-                    comboBoxCategory.Items.Add(ccat.listCategories(s.MyIdSurvey)[0].MyName);
-                    comboBoxCategory.SelectedIndex = 0;
+                    // Only the survey's first category is shown; a survey with none shows it empty.
+                    Category[] cats = ccat.listCategories(s.MyIdSurvey);
+                    if (cats != null && cats.Length > 0 && cats[0] != null)
+                    {
+                        comboBoxCategory.Items.Add(cats[0].MyName);
+                        comboBoxCategory.SelectedIndex = 0;
+                    }
                     break;
                 case "editSurvey":
                     labelTitleSurvey.Text = "Modificar Encuesta";
@@ -76,7 +79,7 @@ namespace Surveys_Admin.Forms
                     cat = ccat.listCategories(csurv.surv.MyIdSurvey);
                     // Editing tolerates a survey with no category and then leaves the category
                     // list unchanged.
-                    if (cat != null && cat[0] != null)
+                    if (cat != null && cat.Length > 0 && cat[0] != null)
                     {
                         updateListCat(cat[0].MyName);
                     }
@@ -788,6 +791,10 @@ namespace Surveys_Admin.Forms
                 }
             }
             catch (System.FormatException e)
+            {
+                t.Text = "";
+            }
+            catch (System.OverflowException)
             {
                 t.Text = "";
             }

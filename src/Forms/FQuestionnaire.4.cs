@@ -14,8 +14,8 @@ namespace Surveys_Admin.Forms {
 			try {
 				// The selected node's Tag must hold a WS.Survey; an expired session closes the
 				// dialog silently.
-				FPassword frmPassword = new FPassword(((WS.Survey)treeViewGeneral.SelectedNode.Tag).MyIdSurvey, this);
-				frmPassword.ShowDialog();
+				using (FPassword frmPassword = new FPassword(((WS.Survey)treeViewGeneral.SelectedNode.Tag).MyIdSurvey, this))
+					frmPassword.ShowDialog();
 			} catch (InvalidSessionException) {
 			}
 		}

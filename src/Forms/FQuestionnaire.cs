@@ -771,11 +771,11 @@ namespace Surveys_Admin.Forms
                 else
                 {
                     // tipo is switched to "new" only while loadQuestion runs, and then restored
-                    // before the survey is loaded. loadQuestion therefore sees the "new" mode
-                    // whatever operation was requested.
+                    // (with "editBlock" mapped to "editSurvey") before the survey is loaded.
+                    // loadQuestion therefore sees the "new" mode whatever operation was requested.
                     this.tipo = "new";
                     this.loadQuestion();
-                    this.tipo = tipo;
+                    this.tipo = tipo.Equals("editBlock") ? "editSurvey" : tipo;
                     this.loadSurvey(s, null);
                 }
             }

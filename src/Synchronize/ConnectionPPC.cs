@@ -112,13 +112,14 @@ namespace Surveys_Admin.Synchronize
 							fstream.Read(bytes, 0, (int)fstream.Length);
 							fstream.Close();
 							Connection.ws.fillQuestionnaireFileWS(int.Parse(Config.session), bytes);
-							// The file is deleted only after a successful upload. Any exception
-							// here is swallowed and the file stays for the next run.
+							// The file is deleted only after a successful upload. A file that can't
+							// be read stays for the next run; a failed upload stops here and is
+							// reported below, the file staying too.
 							File.Delete(file);
 						}catch(IOException){
 							
 						}catch(System.Exception){
-							
+							throw;
 						}	
 					}
 				}
@@ -126,7 +127,7 @@ namespace Surveys_Admin.Synchronize
 				if(File.Exists(pathFileInfo)){
 					File.Delete(pathFileInfo);
 				}
-				// Shown even if some uploads failed.
+				// Shown even if some files could not be read.
 				MessageBox.Show("Los resultados de todas las encuestas que poseía han sido enviados.", "Envío Realizado", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}catch( System.Web.Services.Protocols.SoapException ex ){
 				if(ex.Code== System.Web.Services.Protocols.SoapException.ClientFaultCode){
@@ -171,6 +172,8 @@ namespace Surveys_Admin.Synchronize
 			}catch(RAPIException e){
 				MessageBox.Show(e.Message+"\nNo se ha podido conectar al PC","Error conexión",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return false;
+			}finally{
+				rapi.Disconnect();
 			}
 			return true;
 		}
@@ -201,6 +204,8 @@ namespace Surveys_Admin.Synchronize
 			}catch(RAPIException e){
 				MessageBox.Show(e.Message+"\nNo se ha podido conectar al pc","Error conexión",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return false;
+			}finally{
+				rapi.Disconnect();
 			}
 			return true;
 		}

@@ -33,6 +33,11 @@ namespace OpenNETCF.Desktop.Communication
 			connected = true;
 		}
 
+		public void Disconnect()
+		{
+			connected = false;
+		}
+
 		private string devicePath(string path)
 		{
 			if (!connected)

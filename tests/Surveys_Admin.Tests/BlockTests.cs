@@ -261,6 +261,34 @@ namespace Surveys_Admin.Tests
 		}
 
 		[Fact]
+		public void CopyOfABlockRenamedMeanwhileIsMadeFromTheCopiedBlockNotFromTheTitleBox()
+		{
+			Ui.Run(() =>
+			{
+				FQuestionnaire f = Service.openWindow();
+				Survey from = survey("Bloques renombrado origen"), s = survey("Bloques renombrado destino");
+				Block b = Connection.ws.createBlockWS(session, "Bloque antes", "Descripción antes", from.MyIdSurvey, 1);
+				open(f, s);
+				f.textBoxTitleBl.Text = "Texto a medio escribir";
+				// The block is renamed on the service once the picker lists it, as another session may do.
+				Action<Form> renamedMeanwhile = fb =>
+				{
+					Ui.Find<ComboBox>(fb, "comboBoxSurvey").SelectedItem = from.MyTitle;
+					Ui.Find<ListBox>(fb, "listBoxBlocks").SelectedItem = "Bloque antes";
+					Connection.ws.modifyBlockWS(session, "Bloque después", "", b.MyIdBlock, from.MyIdSurvey);
+					Ui.Find<Button>(fb, "buttonOK").PerformClick();
+				};
+				using (Ui.Dialogs d = new Ui.Dialogs(renamedMeanwhile))
+					Ui.Find<Button>(f, "buttonCopyBlock").PerformClick();
+				Assert.Equal(new[] { "Bloque antes" }, listed(f));
+				Block copy = Connection.ws.listBlocksWS(session, s.MyIdSurvey).Single();
+				Assert.Equal("Descripción antes", copy.MyDescription);
+				Assert.NotEqual(b.MyIdBlock, copy.MyIdBlock);
+				f.Dispose();
+			});
+		}
+
+		[Fact]
 		public void DragCopiesFromTheGeneralTreeOnceAndMovesInsideTheSurveyTree()
 		{
 			Ui.Run(() =>

@@ -130,6 +130,37 @@ namespace Surveys_Admin.Tests
 		}
 
 		[Fact]
+		public void ReceiveResultsWithAnExpiredSessionSignsInAgainAndUploadsThemOnTheNextRun()
+		{
+			Ui.Run(() =>
+			{
+				FQuestionnaire f = Service.openWindow();
+				Survey s = survey("PDA sesión caducada");
+				Directory.CreateDirectory(Path.Combine(device, "Results"));
+				File.WriteAllText(Path.Combine(device, "Results", "pda_r2.xml"), "<results survey=\"" + s.MyIdSurvey + "\"><respondent/></results>");
+				File.WriteAllText(Path.Combine(device, "info_results_surv.txt"), "\\Results\\pda_r2.xml\n");
+				Connection.ws.disconnect(session());
+				Action<Form> signIn = fc => { if (fc is FConnection) Service.connect(fc, "admin", "admin"); else Ui.Click(fc, "OK"); };
+				using (Ui.Dialogs d = new Ui.Dialogs(signIn))
+				{
+					pda(f, "toolStripMenuItemReceiveResults");
+					Assert.Single(d.Seen);
+					Assert.StartsWith("Conexión", d.Seen[0]);
+				}
+				Assert.False(Connection.ws.existResultsWS(session(), s.MyIdSurvey));
+				Assert.True(File.Exists(Path.Combine(exeDir, "Results", "pda_r2.xml")));
+				using (Ui.Dialogs d = new Ui.Dialogs("OK", "OK"))
+				{
+					pda(f, "toolStripMenuItemReceiveResults");
+					Assert.Contains(d.Seen, x => x.Contains("han sido enviados"));
+				}
+				Assert.Equal(1, Connection.ws.getRespondentsWS(session(), s.MyIdSurvey));
+				Assert.Empty(Directory.GetFiles(Path.Combine(exeDir, "Results")));
+				f.Dispose();
+			});
+		}
+
+		[Fact]
 		public void NoDeviceGivesTheMessageAndChangesNothing()
 		{
 			Ui.Run(() =>

@@ -192,6 +192,23 @@ namespace Surveys_Admin.Tests
 		}
 
 		[Fact]
+		public void DeleteFromTheTreeOfASurveyAnotherSessionDeletedShowsItWithoutCategory()
+		{
+			Ui.Run(() =>
+			{
+				Survey s = make("Surveys: eliminada por otro");
+				FQuestionnaire f = Service.openWindow();
+				int session;
+				other(out session).deleteSurveyWS(session, s.MyIdSurvey);
+				menu(f, "toolStripMenuItemDel", "Surveys: eliminada por otro");
+				Assert.Equal("deleteSurvey", f.tipo);
+				Assert.Equal("Surveys: eliminada por otro", f.textBoxTitle.Text);
+				Assert.Equal(0, Ui.Find<ComboBox>(f, "comboBoxCategory").Items.Count);
+				f.Dispose();
+			});
+		}
+
+		[Fact]
 		public void ViewShowsTheDataTheCategoryAndTheRespondents()
 		{
 			Ui.Run(() =>
