@@ -203,7 +203,7 @@ namespace Surveys_Admin.Tests
 				menu(f, "toolStripMenuItemDel", "Surveys: eliminada por otro");
 				Assert.Equal("deleteSurvey", f.tipo);
 				Assert.Equal("Surveys: eliminada por otro", f.textBoxTitle.Text);
-				Assert.Equal(0, Ui.Find<ComboBox>(f, "comboBoxCategory").Items.Count);
+				Assert.Empty(Ui.Find<ComboBox>(f, "comboBoxCategory").Items);
 				f.Dispose();
 			});
 		}
