@@ -59,10 +59,10 @@ namespace Surveys_Admin.Tests
 		}
 
 		/// <summary>
-		/// Chooses the survey and the block in FBlock and clicks its OK button; FBlock is cancelled
-		/// if it stays open.
+		/// Chooses the survey and the block in FBlock, runs meanwhile if given, and clicks its OK
+		/// button; FBlock is cancelled if it stays open.
 		/// </summary>
-		private static Action<Form> pick(Survey s, string block)
+		private static Action<Form> pick(Survey s, string block, Action meanwhile = null)
 		{
 			return fb =>
 			{
@@ -70,6 +70,7 @@ namespace Surveys_Admin.Tests
 				c.SelectedIndex = c.Items.IndexOf(s.MyTitle);
 				ListBox l = Ui.Find<ListBox>(fb, "listBoxBlocks");
 				l.SelectedIndex = l.Items.IndexOf(block);
+				if (meanwhile != null) meanwhile();
 				Ui.Find<Button>(fb, "buttonOK").PerformClick();
 				if (fb.DialogResult == DialogResult.None) Ui.Click(fb, "Cancelar");
 			};
@@ -271,14 +272,8 @@ namespace Surveys_Admin.Tests
 				open(f, s);
 				f.textBoxTitleBl.Text = "Texto a medio escribir";
 				// The block is renamed on the service once the picker lists it, as another session may do.
-				Action<Form> renamedMeanwhile = fb =>
-				{
-					Ui.Find<ComboBox>(fb, "comboBoxSurvey").SelectedItem = from.MyTitle;
-					Ui.Find<ListBox>(fb, "listBoxBlocks").SelectedItem = "Bloque antes";
-					Connection.ws.modifyBlockWS(session, "Bloque después", "", b.MyIdBlock, from.MyIdSurvey);
-					Ui.Find<Button>(fb, "buttonOK").PerformClick();
-				};
-				using (Ui.Dialogs d = new Ui.Dialogs(renamedMeanwhile))
+				Action rename = () => Connection.ws.modifyBlockWS(session, "Bloque después", "", b.MyIdBlock, from.MyIdSurvey);
+				using (Ui.Dialogs d = new Ui.Dialogs(pick(from, "Bloque antes", rename)))
 					Ui.Find<Button>(f, "buttonCopyBlock").PerformClick();
 				Assert.Equal(new[] { "Bloque antes" }, listed(f));
 				Block copy = Connection.ws.listBlocksWS(session, s.MyIdSurvey).Single();
