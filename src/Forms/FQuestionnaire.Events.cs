@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using System.Drawing.Printing;
 using System.Drawing;
 using Surveys_Admin.Controllers;
-using Surveys_Admin.Forms;
-using System.Web;
 using Surveys_Admin.WS;
 using Surveys_Admin.Exception;
 using Surveys_Admin.Export;

@@ -1,9 +1,7 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Surveys_Admin.Exception;
 using Surveys_Admin.WS;
-using Surveys_Admin.Properties;
 using Surveys_Admin.Synchronize;
 
 namespace Surveys_Admin.Forms {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Surveys_Admin.Configuration;
 using Surveys_Admin.Controllers;
 using Surveys_Admin.Exception;
 

@@ -7,7 +7,6 @@ using Surveys_Admin.Configuration;
 using Surveys_Admin.Forms;
 using Surveys_Admin.Exception;
 using Surveys_Admin.Controllers;
-using Surveys_Admin.WS;
 
 namespace Surveys_Admin.Synchronize
 {
