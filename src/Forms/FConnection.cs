@@ -87,11 +87,11 @@ namespace Surveys_Admin.Forms {
 		}
 
 		private void connection_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) {
-			if(e.KeyChar == 13) {
+			if(e.KeyChar == (char)Keys.Enter) {
 				// Enter runs the same path as the Connect button; sender and arguments are null,
 				// and the handler never reads them.
 				button1_Click(null, null);
-			} else if(e.KeyChar == 27) {
+			} else if(e.KeyChar == (char)Keys.Escape) {
 				// Escape only runs the closing check and does not close this form; the application
 				// exits only when no session is held.
 				FConnection_FormClosing(null, null);

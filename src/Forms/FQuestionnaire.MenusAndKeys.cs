@@ -47,9 +47,9 @@ namespace Surveys_Admin.Forms {
 		#region KeyEvents
 
 		private void survey_KeyPress(object sender, KeyPressEventArgs e) {
-			// Enter (13) confirms the survey step; the click handler is called with null
+			// Enter confirms the survey step; the click handler is called with null
 			// arguments, so it must not rely on sender or event args.
-			if (e.KeyChar == (char)13) {
+			if (e.KeyChar == (char)Keys.Enter) {
 				buttonSurveyOK_Click(null, null);
 			} else {
 				escape_KeyPress(sender, e);
@@ -57,7 +57,7 @@ namespace Surveys_Admin.Forms {
 		}
 
 		private void block_KeyPress(object sender, KeyPressEventArgs e) {
-			if (e.KeyChar == (char)13) {
+			if (e.KeyChar == (char)Keys.Enter) {
 				buttonBlockOK_Click(null, null);
 			} else {
 				escape_KeyPress(sender, e);
@@ -65,7 +65,7 @@ namespace Surveys_Admin.Forms {
 		}
 
 		private void block2_KeyPress(object sender, KeyPressEventArgs e) {
-			if (e.KeyChar == (char)13) {
+			if (e.KeyChar == (char)Keys.Enter) {
 				buttonAddQuestions_Click(null, null);
 			} else {
 				escape_KeyPress(sender, e);
@@ -73,7 +73,7 @@ namespace Surveys_Admin.Forms {
 		}
 
 		private void question_KeyPress(object sender, KeyPressEventArgs e) {
-			if (e.KeyChar == (char)13) {
+			if (e.KeyChar == (char)Keys.Enter) {
 				// The button is passed as sender, unlike the other Enter handlers, so that handler
 				// can rely on its sender.
 				buttonNewQuestion_Click(buttonNewQuestion, null);
@@ -87,9 +87,9 @@ namespace Surveys_Admin.Forms {
 			// With Enter, the response editor tab currently shown decides the add action: the
 			// categorical tab adds a category, the ordinal tab adds an interval; if neither tab is
 			// present, the key falls through to the Escape check.
-			if (e.KeyChar == (char)13 && tabControlResponses.TabPages.Contains(tabPageCatRadio)) {
+			if (e.KeyChar == (char)Keys.Enter && tabControlResponses.TabPages.Contains(tabPageCatRadio)) {
 				buttonAddCatR_Click(null, null);
-			} else if (e.KeyChar == (char)13 && tabControlResponses.TabPages.Contains(tabPageOrdInt)) {
+			} else if (e.KeyChar == (char)Keys.Enter && tabControlResponses.TabPages.Contains(tabPageOrdInt)) {
 				buttonOrdIntAdd_Click(null, null);
 			} else {
 				escape_KeyPress(sender, e);
@@ -97,11 +97,11 @@ namespace Surveys_Admin.Forms {
 		}
 
 		/// <summary>
-		/// Every editing step routes non-Enter keys here; only Escape (27) resets the form to its
+		/// Every editing step routes non-Enter keys here; only Escape resets the form to its
 		/// "new" state, while other keys are ignored.
 		/// </summary>
 		private void escape_KeyPress(object sender, KeyPressEventArgs e) {
-			if (e.KeyChar == (char)27) {
+			if (e.KeyChar == (char)Keys.Escape) {
 				adapterInterface("new", null, "");
 			}
 		}

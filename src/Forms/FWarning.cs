@@ -229,8 +229,8 @@ namespace Surveys_Admin.Forms
 		
 		private void escape_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// 27 is the Escape character. Every button forwards its key presses here.
-			if(e.KeyChar==27) {
+			// Every button forwards its key presses here.
+			if(e.KeyChar==(char)Keys.Escape) {
 				this.Close();
 			}
 		}
