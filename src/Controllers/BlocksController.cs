@@ -100,8 +100,7 @@ namespace Surveys_Admin.Controllers {
                     // Same title with a new description changes the shared block, so it happens
                     // only after confirmation, because every survey using the block is affected.
                     if(fquest.textBoxTitleBl.Text.Equals(bl.MyTitle) && !fquest.richTextBoxDescBl.Text.Equals(bl.MyDescription)) {
-                        DialogResult resultado;
-                        resultado = MessageBox.Show("Pulse SI en caso de que quiera modificar la descripción del bloque con la introducida, para todas las encuestas que posean dicho bloque. En caso contrario, no se realizará la modificación.", "Modificar Bloque", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        DialogResult resultado = MessageBox.Show("Pulse SI en caso de que quiera modificar la descripción del bloque con la introducida, para todas las encuestas que posean dicho bloque. En caso contrario, no se realizará la modificación.", "Modificar Bloque", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         if(resultado == DialogResult.Yes) {
                             Connection.ws.modifyBlockWS(int.Parse(Config.session), fquest.textBoxTitleBl.Text, fquest.richTextBoxDescBl.Text, bl.MyIdBlock, fquest.getCsurvey().surv.MyIdSurvey);
                         }
@@ -114,8 +113,7 @@ namespace Surveys_Admin.Controllers {
                             // is now used in place of the old one; its description is overwritten
                             // only on confirmation.
                             if(blq.MyIdBlock != bl.MyIdBlock) {
-                                DialogResult resultado;
-                                resultado = MessageBox.Show("Pulse SI en caso de que quiera modificar la descripción del bloque con la introducida, para todas las encuestas que posean dicho bloque. En caso contrario, conservará la descripción existente.", "Modificar Bloque", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                DialogResult resultado = MessageBox.Show("Pulse SI en caso de que quiera modificar la descripción del bloque con la introducida, para todas las encuestas que posean dicho bloque. En caso contrario, conservará la descripción existente.", "Modificar Bloque", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 if(resultado == DialogResult.Yes) {
                                     Connection.ws.modifyBlockWS(int.Parse(Config.session), fquest.textBoxTitleBl.Text, fquest.richTextBoxDescBl.Text, blq.MyIdBlock, fquest.getCsurvey().surv.MyIdSurvey);
                                 }

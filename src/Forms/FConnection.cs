@@ -68,7 +68,7 @@ namespace Surveys_Admin.Forms {
 						}
 						this.Close();
 					}
-				} catch(WebException ex) {
+				} catch(WebException) {
 					//No existe, el servidor no esta encendido, o el servicio web no existe
 					MessageBox.Show("La URL introducida para acceder al servicio web, no es la correcta", "Error de Conexión", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				} 
@@ -105,7 +105,7 @@ namespace Surveys_Admin.Forms {
 				if(Config.session.Equals("-1")) {
 					Application.Exit();
 				}
-			} catch(System.InvalidOperationException ee) {
+			} catch(System.InvalidOperationException) {
 				//No es necesario cerrarlo, ya se ha cerrado
 			}
 		}

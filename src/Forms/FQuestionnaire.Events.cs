@@ -213,13 +213,13 @@ namespace Surveys_Admin.Forms
                         {
                             // -1 as the position argument means the block goes to the end of the
                             // target survey, used when the drop lands on the survey node itself.
-                            repeat = citem.copyItemBlock((((Survey)nodeMove.Parent.Tag).MyIdSurvey), ((Block)nodeMove.Tag).MyIdBlock, csurv.surv.MyIdSurvey, -1, isSurvey);
+                            repeat = citem.copyItemBlock(((Survey)nodeMove.Parent.Tag).MyIdSurvey, ((Block)nodeMove.Tag).MyIdBlock, csurv.surv.MyIdSurvey, -1, isSurvey);
                         }
                         else
                         {
                             // Dropping onto a block puts the copy right after it, so the 1-based
                             // position is that block's index plus one.
-                            repeat = citem.copyItemBlock((((Survey)nodeMove.Parent.Tag).MyIdSurvey), ((Block)nodeMove.Tag).MyIdBlock, csurv.surv.MyIdSurvey, (dropNode.Index + 1), isSurvey);
+                            repeat = citem.copyItemBlock(((Survey)nodeMove.Parent.Tag).MyIdSurvey, ((Block)nodeMove.Tag).MyIdBlock, csurv.surv.MyIdSurvey, (dropNode.Index + 1), isSurvey);
                         }
                         // A positive result from the block copy is turned into -3, so the branch
                         // below reorders the block list as well as refreshing the trees.
@@ -236,13 +236,13 @@ namespace Surveys_Admin.Forms
                             // Dropping a question onto a block appends it to that block (-1 as
                             // question position); the block's 1-based position comes from
                             // dropNode.Index + 1.
-                            repeat = citem.copyItemQuestion((((Survey)nodeMove.Parent.Parent.Tag).MyIdSurvey), (((Block)nodeMove.Parent.Tag).MyIdBlock), (((Question)nodeMove.Tag).MyIdQuestion), csurv.surv.MyIdSurvey, (((Block)dropNode.Tag).MyIdBlock), -1, (dropNode.Index + 1), isSurvey);
+                            repeat = citem.copyItemQuestion(((Survey)nodeMove.Parent.Parent.Tag).MyIdSurvey, ((Block)nodeMove.Parent.Tag).MyIdBlock, ((Question)nodeMove.Tag).MyIdQuestion, csurv.surv.MyIdSurvey, ((Block)dropNode.Tag).MyIdBlock, -1, (dropNode.Index + 1), isSurvey);
                         }
                         else
                         {
                             // Dropping onto a question places the copy right after it, inside the
                             // dropped-on question's parent block.
-                            repeat = citem.copyItemQuestion((((Survey)nodeMove.Parent.Parent.Tag).MyIdSurvey), (((Block)nodeMove.Parent.Tag).MyIdBlock), (((Question)nodeMove.Tag).MyIdQuestion), csurv.surv.MyIdSurvey, (((Block)dropNode.Parent.Tag).MyIdBlock), (dropNode.Index + 1), (dropNode.Parent.Index + 1), isSurvey);
+                            repeat = citem.copyItemQuestion(((Survey)nodeMove.Parent.Parent.Tag).MyIdSurvey, ((Block)nodeMove.Parent.Tag).MyIdBlock, ((Question)nodeMove.Tag).MyIdQuestion, csurv.surv.MyIdSurvey, ((Block)dropNode.Parent.Tag).MyIdBlock, (dropNode.Index + 1), (dropNode.Parent.Index + 1), isSurvey);
                         }
                     }
 
@@ -280,7 +280,7 @@ namespace Surveys_Admin.Forms
                             {
                                 // A drop on the survey node (level 1) matches the append case, so
                                 // -1 is passed as the list position.
-                                cblock.updateListBlocks((Block)nodeMove.Tag, (-1), isSurvey);
+                                cblock.updateListBlocks((Block)nodeMove.Tag, -1, isSurvey);
                             }
                             else
                             {
@@ -652,10 +652,10 @@ namespace Surveys_Admin.Forms
                 }
                 else
                 {
-                    updateList(textBoxRespCatR.Text, listViewRespCatR, decimal.Round((numericUpDownOrdCatROrder.Value)).ToString(), jump);
+                    updateList(textBoxRespCatR.Text, listViewRespCatR, decimal.Round(numericUpDownOrdCatROrder.Value).ToString(), jump);
                     // The order advances by one after each add, so typing answers in a row numbers
                     // them 1, 2, 3 without edits.
-                    numericUpDownOrdCatROrder.Value = decimal.Round((numericUpDownOrdCatROrder.Value)) + 1;
+                    numericUpDownOrdCatROrder.Value = decimal.Round(numericUpDownOrdCatROrder.Value) + 1;
                 }
                 
             }
@@ -696,7 +696,7 @@ namespace Surveys_Admin.Forms
                 Boolean atEnd = false; // Check if the question is an ending one
                 // The end-survey button runs this same handler; atEnd marks the question as the
                 // last one.
-                if (((Button)sender).Equals(buttonEndSurvey)) // Button ok if is an ending question
+                if (sender.Equals(buttonEndSurvey)) // Button ok if is an ending question
                 {
                     atEnd = true;
                 }
@@ -756,7 +756,7 @@ namespace Surveys_Admin.Forms
                 }
                 // Resets the form after the end button even when validation failed or the question
                 // was rejected.
-                if (((Button)sender).Equals(buttonEndSurvey))
+                if (sender.Equals(buttonEndSurvey))
                 {
                     this.adapterInterface("new", null, "");
                 }
@@ -776,17 +776,17 @@ namespace Surveys_Admin.Forms
             // A radio button raises CheckedChanged both when it turns off and when it turns on;
             // checking the sender as well makes changeLikert run once, for the button that was
             // checked.
-            if(this.radioButtonNivel3.Checked && ((RadioButton)sender).Equals(radioButtonNivel3)){
+            if(this.radioButtonNivel3.Checked && sender.Equals(radioButtonNivel3)){
                 changeLikert(3);
             }
-            else if(this.radioButtonNivel5.Checked && ((RadioButton)sender).Equals(radioButtonNivel5)){
+            else if(this.radioButtonNivel5.Checked && sender.Equals(radioButtonNivel5)){
                 changeLikert(5);
             }
-            else if (this.radioButtonNivel7.Checked && ((RadioButton)sender).Equals(radioButtonNivel7))
+            else if (this.radioButtonNivel7.Checked && sender.Equals(radioButtonNivel7))
             {
                 changeLikert(7);
             }
-            else if (this.radioButtonNivel9.Checked && ((RadioButton)sender).Equals(radioButtonNivel9))
+            else if (this.radioButtonNivel9.Checked && sender.Equals(radioButtonNivel9))
             {
                 changeLikert(9);
             }
@@ -869,7 +869,7 @@ namespace Surveys_Admin.Forms
                     updateList(interval, listViewOrdInterval, decimal.Round(numericUpDownOrdIntOrder.Value).ToString(), jump);
                     // We initializate for the next range and we automatically increase the order
                     numericUpDownInterval1.Value = numericUpDownInterval2.Value;
-                    numericUpDownOrdIntOrder.Value = decimal.Round((numericUpDownOrdIntOrder.Value))+1;
+                    numericUpDownOrdIntOrder.Value = decimal.Round(numericUpDownOrdIntOrder.Value)+1;
                     numericUpDownInterval1.Focus();
 
                 }
@@ -1155,7 +1155,7 @@ namespace Surveys_Admin.Forms
                     {
                         if (item.Equals(editToolStripMenuItem))
                         {
-                            editQuestion((Block)node.Parent.Tag, (Question)(node.Tag));
+                            editQuestion((Block)node.Parent.Tag, (Question)node.Tag);
                         }
                         else if (item.Equals(deleteToolStripMenuItem))
                         {

@@ -74,8 +74,7 @@ namespace Surveys_Admin.Forms
                     labelTitleSurvey.Text = "Modificar Encuesta";
                     pictureBoxSurvey.Image = Surveys_Admin.Properties.Resources.editSurvey48;
                     label1.Text = "Modifique los datos que desee de la encuesta seleccionada.";
-                    Category[] cat;
-                    cat = ccat.listCategories(csurv.surv.MyIdSurvey);
+                    Category[] cat = ccat.listCategories(csurv.surv.MyIdSurvey);
                     // Editing tolerates a survey with no category and then leaves the category
                     // list unchanged.
                     if (cat != null && cat.Length > 0 && cat[0] != null)
@@ -185,7 +184,7 @@ namespace Surveys_Admin.Forms
                     {
                         this.tabControlTypeQuestion.SelectTab(0);
                     }
-                    catch (System.ArgumentNullException e1) { }
+                    catch (System.ArgumentNullException) { }
                     break;
                 case "editSurvey":
                     // Añadimos los bloques de la encuesta.
@@ -690,7 +689,7 @@ namespace Surveys_Admin.Forms
                 {
                     this.tabControlTypeQuestion.SelectTab(0);
                 }
-                catch (System.ArgumentNullException e1) { }
+                catch (System.ArgumentNullException) { }
             }
 
             if (typeQuest[0].Equals("numerical"))
@@ -780,16 +779,16 @@ namespace Surveys_Admin.Forms
                         // text is always parsed.
                         if (neg && t.Text[0].Equals("-"))
                         {
-                            int temp = int.Parse(t.Text.Substring(1));
+                            int.Parse(t.Text.Substring(1));
                         }
                         else
                         {
-                            int temp = int.Parse(t.Text);
+                            int.Parse(t.Text);
                         }
                     }
                 }
             }
-            catch (System.FormatException e)
+            catch (System.FormatException)
             {
                 t.Text = "";
             }
@@ -822,7 +821,7 @@ namespace Surveys_Admin.Forms
             {
                 cquest.loadValuesLikert(level,null);
             }
-            catch (InvalidSessionException e2) { }
+            catch (InvalidSessionException) { }
         }
 
         public void editQuestion(Block bl, Question question)

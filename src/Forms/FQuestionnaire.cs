@@ -18,7 +18,7 @@ namespace Surveys_Admin.Forms
         private BlocksController cblock;
         private CategoryController ccat;
         private QuestionsController cquest;
-        private Surveys_Admin.Controllers.ItemsController citem;
+        private ItemsController citem;
         internal Block myblock;
         private TreeNode nodeMove = new TreeNode();
 

@@ -140,7 +140,6 @@ namespace Surveys_Admin.Forms
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FWarning));
 			
 			InitializeComponent();
 			this.op=op;
@@ -173,7 +172,7 @@ namespace Surveys_Admin.Forms
 				this.buttonAccept.Visible=false;
 				if(op==6){
 					this.Text="Desbloquear Encuesta";
-					pictureBox1.Image=global::Surveys_Admin.Properties.Resources.unlock48;;
+					pictureBox1.Image=global::Surveys_Admin.Properties.Resources.unlock48;
 				}else if(op<8){
 					this.Text="Eliminar";
 					pictureBox1.Image=global::Surveys_Admin.Properties.Resources.papelera;

@@ -117,8 +117,6 @@ namespace Surveys_Admin.Synchronize
 							File.Delete(file);
 						}catch(IOException){
 							
-						}catch(System.Exception){
-							throw;
 						}	
 					}
 				}
