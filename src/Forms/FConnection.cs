@@ -20,8 +20,8 @@ namespace Surveys_Admin.Forms {
 		private TextBox textBoxPwd;
 		private Label label4;
 		private TextBox textBoxURL;
-		private CheckBox checkBox1;
-		private Button button1;
+		private CheckBox checkBoxDefaultURL;
+		private Button buttonConnect;
 		public FConnection(FQuestionnaire fquest, bool init) {
 			InitializeComponent();
 			this.fquest = fquest;
@@ -29,7 +29,7 @@ namespace Surveys_Admin.Forms {
 			textBoxURL.Text = Config.url;
 		}
 
-		private void button1_Click(object sender, System.EventArgs e) {
+		private void buttonConnect_Click(object sender, System.EventArgs e) {
 			if(textBoxURL.Text.Equals("") || textBoxLogin.Text.Equals("")) {
 				FWarning f = new FWarning("Introduzca todos los campos del formulario", 0);
 				f.ShowDialog();
@@ -47,10 +47,10 @@ namespace Surveys_Admin.Forms {
 				}
 				try {
 					Connection.selectURL(Config.url);
-					Login obj = new Login();
-					obj.user = textBoxLogin.Text;
-					obj.pass = Security.encrypt(textBoxPwd.Text);
-					Connection.ws.LoginValue = obj;
+					Login login = new Login();
+					login.user = textBoxLogin.Text;
+					login.pass = Security.encrypt(textBoxPwd.Text);
+					Connection.ws.LoginValue = login;
 					int value = Connection.ws.SoapSecure();
 					// The service answers -1 for rejected credentials; any other value becomes the
 					// session id sent with later calls.
@@ -75,8 +75,8 @@ namespace Surveys_Admin.Forms {
 			}			
 		}
 
-		private void checkBox1_CheckedChanged(object sender, System.EventArgs e) {
-			if(checkBox1.Checked) {
+		private void checkBoxDefaultURL_CheckedChanged(object sender, System.EventArgs e) {
+			if(checkBoxDefaultURL.Checked) {
 				textBoxURL.Text = Config.url;
 			} else {
 				// Only the default address is cleared, so an address the user typed stays when the
@@ -90,7 +90,7 @@ namespace Surveys_Admin.Forms {
 			if(e.KeyChar == (char)Keys.Enter) {
 				// Enter runs the same path as the Connect button; sender and arguments are null,
 				// and the handler never reads them.
-				button1_Click(null, null);
+				buttonConnect_Click(null, null);
 			} else if(e.KeyChar == (char)Keys.Escape) {
 				// Escape only runs the closing check and does not close this form; the application
 				// exits only when no session is held.
@@ -129,8 +129,8 @@ namespace Surveys_Admin.Forms {
 			this.textBoxPwd = new System.Windows.Forms.TextBox();
 			this.label4 = new System.Windows.Forms.Label();
 			this.textBoxURL = new System.Windows.Forms.TextBox();
-			this.checkBox1 = new System.Windows.Forms.CheckBox();
-			this.button1 = new System.Windows.Forms.Button();
+			this.checkBoxDefaultURL = new System.Windows.Forms.CheckBox();
+			this.buttonConnect = new System.Windows.Forms.Button();
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
 			this.SuspendLayout();
@@ -198,32 +198,32 @@ namespace Surveys_Admin.Forms {
 			this.textBoxURL.TabIndex = 7;
 			this.textBoxURL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.connection_KeyPress);
 			// 
-			// checkBox1
+			// checkBoxDefaultURL
 			// 
-			this.checkBox1.AutoSize = true;
-			this.checkBox1.Checked = true;
-			this.checkBox1.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.checkBox1.Location = new System.Drawing.Point(100, 176);
-			this.checkBox1.Name = "checkBox1";
-			this.checkBox1.Size = new System.Drawing.Size(164, 17);
-			this.checkBox1.TabIndex = 8;
-			this.checkBox1.Text = "Seleccionar URL por defecto";
-			this.checkBox1.UseVisualStyleBackColor = true;
-			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
-			this.checkBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.connection_KeyPress);
+			this.checkBoxDefaultURL.AutoSize = true;
+			this.checkBoxDefaultURL.Checked = true;
+			this.checkBoxDefaultURL.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.checkBoxDefaultURL.Location = new System.Drawing.Point(100, 176);
+			this.checkBoxDefaultURL.Name = "checkBoxDefaultURL";
+			this.checkBoxDefaultURL.Size = new System.Drawing.Size(164, 17);
+			this.checkBoxDefaultURL.TabIndex = 8;
+			this.checkBoxDefaultURL.Text = "Seleccionar URL por defecto";
+			this.checkBoxDefaultURL.UseVisualStyleBackColor = true;
+			this.checkBoxDefaultURL.CheckedChanged += new System.EventHandler(this.checkBoxDefaultURL_CheckedChanged);
+			this.checkBoxDefaultURL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.connection_KeyPress);
 			// 
-			// button1
+			// buttonConnect
 			// 
-			this.button1.BackColor = System.Drawing.Color.Lavender;
-			this.button1.Image = Resources.connect_creating;
-			this.button1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.button1.Location = new System.Drawing.Point(174, 206);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(103, 26);
-			this.button1.TabIndex = 9;
-			this.button1.Text = "Conectar";
-			this.button1.UseVisualStyleBackColor = false;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.buttonConnect.BackColor = System.Drawing.Color.Lavender;
+			this.buttonConnect.Image = Resources.connect_creating;
+			this.buttonConnect.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.buttonConnect.Location = new System.Drawing.Point(174, 206);
+			this.buttonConnect.Name = "buttonConnect";
+			this.buttonConnect.Size = new System.Drawing.Size(103, 26);
+			this.buttonConnect.TabIndex = 9;
+			this.buttonConnect.Text = "Conectar";
+			this.buttonConnect.UseVisualStyleBackColor = false;
+			this.buttonConnect.Click += new System.EventHandler(this.buttonConnect_Click);
 			// 
 			// pictureBox1
 			// 
@@ -240,8 +240,8 @@ namespace Surveys_Admin.Forms {
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.Lavender;
 			this.ClientSize = new System.Drawing.Size(497, 245);
-			this.Controls.Add(this.button1);
-			this.Controls.Add(this.checkBox1);
+			this.Controls.Add(this.buttonConnect);
+			this.Controls.Add(this.checkBoxDefaultURL);
 			this.Controls.Add(this.textBoxURL);
 			this.Controls.Add(this.label4);
 			this.Controls.Add(this.textBoxPwd);

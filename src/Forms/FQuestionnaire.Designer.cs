@@ -49,7 +49,7 @@ namespace Surveys_Admin.Forms {
 			this.toolStripMenuItemWord = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolStripMenuItemPDF = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-			this.ToolStripMenuItemCVS = new System.Windows.Forms.ToolStripMenuItem();
+			this.ToolStripMenuItemCSV = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolStripMenuItemExcel = new System.Windows.Forms.ToolStripMenuItem();
 			this.contextMenuStripTreeSurvey = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -63,7 +63,7 @@ namespace Surveys_Admin.Forms {
 			this.tabPageSurvey = new System.Windows.Forms.TabPage();
 			this.pictureBoxSurvey = new System.Windows.Forms.PictureBox();
 			this.labelTitleSurvey = new System.Windows.Forms.Label();
-			this.label1 = new System.Windows.Forms.Label();
+			this.labelInfoSurvey = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.textBoxTitle = new System.Windows.Forms.TextBox();
 			this.label3 = new System.Windows.Forms.Label();
@@ -78,7 +78,7 @@ namespace Surveys_Admin.Forms {
 			this.textBoxOrg = new System.Windows.Forms.TextBox();
 			this.label9 = new System.Windows.Forms.Label();
 			this.textBoxPassword = new System.Windows.Forms.TextBox();
-			this.tableLayoutPanel24 = new System.Windows.Forms.TableLayoutPanel();
+			this.tableLayoutPanelCategory = new System.Windows.Forms.TableLayoutPanel();
 			this.label4 = new System.Windows.Forms.Label();
 			this.comboBoxCategory = new System.Windows.Forms.ComboBox();
 			this.buttonNCategory = new System.Windows.Forms.Button();
@@ -88,7 +88,7 @@ namespace Surveys_Admin.Forms {
 			this.tabPageBlock = new System.Windows.Forms.TabPage();
 			this.pictureBoxBlocks = new System.Windows.Forms.PictureBox();
 			this.labelTitleBlocks = new System.Windows.Forms.Label();
-			this.label5 = new System.Windows.Forms.Label();
+			this.labelInfoBlocks = new System.Windows.Forms.Label();
 			this.label6 = new System.Windows.Forms.Label();
 			this.textBoxTitleBl = new System.Windows.Forms.TextBox();
 			this.label8 = new System.Windows.Forms.Label();
@@ -107,7 +107,7 @@ namespace Surveys_Admin.Forms {
 			// Preguntas
 			this.tabPageQuestions = new System.Windows.Forms.TabPage();
 			this.pictureBoxQuestions = new System.Windows.Forms.PictureBox();
-			this.label35 = new System.Windows.Forms.Label();
+			this.labelTitleQuestions = new System.Windows.Forms.Label();
 			this.label34 = new System.Windows.Forms.Label();
 			this.label14 = new System.Windows.Forms.Label();
 			this.comboBoxBlQuestion = new System.Windows.Forms.ComboBox();
@@ -385,7 +385,7 @@ namespace Surveys_Admin.Forms {
 				this.toolStripMenuItemWord,
 				this.ToolStripMenuItemPDF,
 				this.toolStripSeparator5,
-				this.ToolStripMenuItemCVS,
+				this.ToolStripMenuItemCSV,
 				this.ToolStripMenuItemExcel});
 			this.contextMenuStripTreeGeneral.Name = "contextMenuStripTreeGeneral";
 			// 
@@ -459,12 +459,12 @@ namespace Surveys_Admin.Forms {
 			this.ToolStripMenuItemPDF.Text = "Exportar a PDF";
 			this.ToolStripMenuItemPDF.Click += new System.EventHandler(this.ToolStripMenuItemExport_Click);
 			// 
-			// ToolStripMenuItemCVS
+			// ToolStripMenuItemCSV
 			// 
-			this.ToolStripMenuItemCVS.Image = Resources.export16;
-			this.ToolStripMenuItemCVS.Name = "ToolStripMenuItemCVS";
-			this.ToolStripMenuItemCVS.Text = "Exportar resultados a CSV";
-			this.ToolStripMenuItemCVS.Click += new System.EventHandler(this.ToolStripMenuItemExport_Click);
+			this.ToolStripMenuItemCSV.Image = Resources.export16;
+			this.ToolStripMenuItemCSV.Name = "ToolStripMenuItemCSV";
+			this.ToolStripMenuItemCSV.Text = "Exportar resultados a CSV";
+			this.ToolStripMenuItemCSV.Click += new System.EventHandler(this.ToolStripMenuItemExport_Click);
 			// 
 			// ToolStripMenuItemExcel
 			// 
@@ -549,7 +549,7 @@ namespace Surveys_Admin.Forms {
 			this.tabPageSurvey.AutoScroll = true;
 			this.tabPageSurvey.Controls.Add(this.pictureBoxSurvey);
 			this.tabPageSurvey.Controls.Add(this.labelTitleSurvey);
-			this.tabPageSurvey.Controls.Add(this.label1);
+			this.tabPageSurvey.Controls.Add(this.labelInfoSurvey);
 			this.tabPageSurvey.Controls.Add(this.label2);
 			this.tabPageSurvey.Controls.Add(this.textBoxTitle);
 			this.tabPageSurvey.Controls.Add(this.label3);
@@ -564,7 +564,7 @@ namespace Surveys_Admin.Forms {
 			this.tabPageSurvey.Controls.Add(this.textBoxOrg);
 			this.tabPageSurvey.Controls.Add(this.label9);
 			this.tabPageSurvey.Controls.Add(this.textBoxPassword);
-			this.tabPageSurvey.Controls.Add(this.tableLayoutPanel24);
+			this.tabPageSurvey.Controls.Add(this.tableLayoutPanelCategory);
 			this.tabPageSurvey.Controls.Add(this.buttonSurveyOk);
 			this.tabPageSurvey.Controls.Add(this.buttonCancelSurvey);
 			this.tabPageSurvey.Name = "tabPageSurvey";
@@ -585,12 +585,12 @@ namespace Surveys_Admin.Forms {
 			this.labelTitleSurvey.Name = "labelTitleSurvey";
 			this.labelTitleSurvey.Text = "Nueva Encuesta";
 			// 
-			// label1
+			// labelInfoSurvey
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(70, 40);
-			this.label1.Name = "label1";
-			this.label1.Text = "Introduzca los datos de la Encuesta.";
+			this.labelInfoSurvey.AutoSize = true;
+			this.labelInfoSurvey.Location = new System.Drawing.Point(70, 40);
+			this.labelInfoSurvey.Name = "labelInfoSurvey";
+			this.labelInfoSurvey.Text = "Introduzca los datos de la Encuesta.";
 			// 
 			// label2
 			// 
@@ -694,20 +694,20 @@ namespace Surveys_Admin.Forms {
 			this.textBoxPassword.UseSystemPasswordChar = true;
 			this.textBoxPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.survey_KeyPress);
 			// 
-			// tableLayoutPanel24
+			// tableLayoutPanelCategory
 			// 
-			this.tableLayoutPanel24.ColumnCount = 3;
-			this.tableLayoutPanel24.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-			this.tableLayoutPanel24.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
-			this.tableLayoutPanel24.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutPanel24.Controls.Add(this.label4, 0, 0);
-			this.tableLayoutPanel24.Controls.Add(this.comboBoxCategory, 1, 0);
-			this.tableLayoutPanel24.Controls.Add(this.buttonNCategory, 2, 0);
-			this.tableLayoutPanel24.Location = new System.Drawing.Point(7, 360);
-			this.tableLayoutPanel24.Name = "tableLayoutPanel24";
-			this.tableLayoutPanel24.RowCount = 1;
-			this.tableLayoutPanel24.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutPanel24.Size = new System.Drawing.Size(580, 32);
+			this.tableLayoutPanelCategory.ColumnCount = 3;
+			this.tableLayoutPanelCategory.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+			this.tableLayoutPanelCategory.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
+			this.tableLayoutPanelCategory.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.tableLayoutPanelCategory.Controls.Add(this.label4, 0, 0);
+			this.tableLayoutPanelCategory.Controls.Add(this.comboBoxCategory, 1, 0);
+			this.tableLayoutPanelCategory.Controls.Add(this.buttonNCategory, 2, 0);
+			this.tableLayoutPanelCategory.Location = new System.Drawing.Point(7, 360);
+			this.tableLayoutPanelCategory.Name = "tableLayoutPanelCategory";
+			this.tableLayoutPanelCategory.RowCount = 1;
+			this.tableLayoutPanelCategory.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.tableLayoutPanelCategory.Size = new System.Drawing.Size(580, 32);
 			// 
 			// label4
 			// 
@@ -762,7 +762,7 @@ namespace Surveys_Admin.Forms {
 			this.tabPageBlock.AutoScroll = true;
 			this.tabPageBlock.Controls.Add(this.pictureBoxBlocks);
 			this.tabPageBlock.Controls.Add(this.labelTitleBlocks);
-			this.tabPageBlock.Controls.Add(this.label5);
+			this.tabPageBlock.Controls.Add(this.labelInfoBlocks);
 			this.tabPageBlock.Controls.Add(this.label6);
 			this.tabPageBlock.Controls.Add(this.textBoxTitleBl);
 			this.tabPageBlock.Controls.Add(this.label8);
@@ -795,12 +795,12 @@ namespace Surveys_Admin.Forms {
 			this.labelTitleBlocks.Name = "labelTitleBlocks";
 			this.labelTitleBlocks.Text = "Nuevo Bloque";
 			// 
-			// label5
+			// labelInfoBlocks
 			// 
-			this.label5.AutoSize = true;
-			this.label5.Location = new System.Drawing.Point(70, 40);
-			this.label5.Name = "label5";
-			this.label5.Text = "Los bloques agrupan las preguntas de la encuesta.";
+			this.labelInfoBlocks.AutoSize = true;
+			this.labelInfoBlocks.Location = new System.Drawing.Point(70, 40);
+			this.labelInfoBlocks.Name = "labelInfoBlocks";
+			this.labelInfoBlocks.Text = "Los bloques agrupan las preguntas de la encuesta.";
 			// 
 			// label6
 			// 
@@ -943,7 +943,7 @@ namespace Surveys_Admin.Forms {
 			// 
 			this.tabPageQuestions.AutoScroll = true;
 			this.tabPageQuestions.Controls.Add(this.pictureBoxQuestions);
-			this.tabPageQuestions.Controls.Add(this.label35);
+			this.tabPageQuestions.Controls.Add(this.labelTitleQuestions);
 			this.tabPageQuestions.Controls.Add(this.label34);
 			this.tabPageQuestions.Controls.Add(this.label14);
 			this.tabPageQuestions.Controls.Add(this.comboBoxBlQuestion);
@@ -965,13 +965,13 @@ namespace Surveys_Admin.Forms {
 			this.pictureBoxQuestions.Name = "pictureBoxQuestions";
 			this.pictureBoxQuestions.Size = new System.Drawing.Size(48, 48);
 			// 
-			// label35
+			// labelTitleQuestions
 			// 
-			this.label35.AutoSize = true;
-			this.label35.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-			this.label35.Location = new System.Drawing.Point(70, 12);
-			this.label35.Name = "label35";
-			this.label35.Text = "Nueva Pregunta";
+			this.labelTitleQuestions.AutoSize = true;
+			this.labelTitleQuestions.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
+			this.labelTitleQuestions.Location = new System.Drawing.Point(70, 12);
+			this.labelTitleQuestions.Name = "labelTitleQuestions";
+			this.labelTitleQuestions.Text = "Nueva Pregunta";
 			// 
 			// label34
 			// 

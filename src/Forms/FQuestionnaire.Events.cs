@@ -131,7 +131,7 @@ namespace Surveys_Admin.Forms
                         this.toolStripSeparator7.Visible = true;
                         this.toolStripMenuItemWord.Visible = true;
                         this.ToolStripMenuItemPDF.Visible = true;
-                        this.ToolStripMenuItemCVS.Visible = true;
+                        this.ToolStripMenuItemCSV.Visible = true;
                         this.ToolStripMenuItemExcel.Visible = true;
                         this.toolStripSeparator5.Visible = true;
                         this.toolStripSeparator6.Visible = true;
@@ -158,7 +158,7 @@ namespace Surveys_Admin.Forms
                         this.toolStripSeparator7.Visible = false;
                         this.toolStripMenuItemWord.Visible = false;
                         this.ToolStripMenuItemPDF.Visible = false;
-                        this.ToolStripMenuItemCVS.Visible = false;
+                        this.ToolStripMenuItemCSV.Visible = false;
                         this.ToolStripMenuItemExcel.Visible = false;
                         this.toolStripSeparator5.Visible = false;
                         this.toolStripSeparator6.Visible = false;
@@ -703,16 +703,16 @@ namespace Surveys_Admin.Forms
 
                 if (completeDataQuestion())
                 {
-                    int ij = cquest.createQuestion(this.richTextBoxQuestion.Text, this.richTextBoxQuestionSimple.Text, atEnd);
+                    int idquestion = cquest.createQuestion(this.richTextBoxQuestion.Text, this.richTextBoxQuestionSimple.Text, atEnd);
                     // -1 from createQuestion means the question was not created, and then nothing
                     // is linked to the block.
-                    if (ij != -1)
+                    if (idquestion != -1)
                     {
                         int[] idsubQ;
                         if (checkBoxSubQuest.Checked && richTextBoxSubQuestions.Text != "")
                         {
                             SubQuestionsController csbquest = new SubQuestionsController(this);
-                            idsubQ = csbquest.createSubQuestions(richTextBoxSubQuestions.Lines, ij);
+                            idsubQ = csbquest.createSubQuestions(richTextBoxSubQuestions.Lines, idquestion);
 
                         }
                         else
@@ -728,7 +728,7 @@ namespace Surveys_Admin.Forms
                         {
                             // Position is the combo index plus one, so the first entry means
                             // position 1.
-                            if (citem.createItem(csurv.surv.MyIdSurvey, myblock.MyIdBlock, ij, idsubQ, comboBoxBlQuestion.SelectedIndex + 1) != -1)
+                            if (citem.createItem(csurv.surv.MyIdSurvey, myblock.MyIdBlock, idquestion, idsubQ, comboBoxBlQuestion.SelectedIndex + 1) != -1)
                             {
                                 updateTreeSurvey(2);
 
@@ -740,7 +740,7 @@ namespace Surveys_Admin.Forms
                         }
                         else if (cquest.idques > 0)
                         {
-                            if (citem.modifyItem(cquest.idques, csurv.surv.MyIdSurvey, myblock.MyIdBlock, ij, idsubQ))
+                            if (citem.modifyItem(cquest.idques, csurv.surv.MyIdSurvey, myblock.MyIdBlock, idquestion, idsubQ))
                             {
                                 updateTreeSurvey(2);
                                 updateTabQuestions(0);

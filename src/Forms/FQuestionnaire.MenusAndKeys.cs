@@ -27,7 +27,7 @@ namespace Surveys_Admin.Forms {
 			try {
 				// Export format is chosen by the menu item's Name, so renaming an item in the
 				// designer stops its export.
-				if ((sender as ToolStripMenuItem).Name.Equals("ToolStripMenuItemCVS"))
+				if ((sender as ToolStripMenuItem).Name.Equals("ToolStripMenuItemCSV"))
 					export((WS.Survey)treeViewGeneral.SelectedNode.Tag, "CSV");
 				else if ((sender as ToolStripMenuItem).Name.Equals("ToolStripMenuItemExcel"))
 					export((WS.Survey)treeViewGeneral.SelectedNode.Tag, "Excel");

@@ -30,14 +30,14 @@ namespace Surveys_Admin.Forms
                 case "new":
                     labelTitleSurvey.Text = "Nueva Encuesta";
                     pictureBoxSurvey.Image = Surveys_Admin.Properties.Resources.nsurvey48;
-                    label1.Text = "Introduzca los datos de la Encuesta.";
+                    labelInfoSurvey.Text = "Introduzca los datos de la Encuesta.";
                     textBoxTitle.Text = "";
                     richTextBoxDesc.Text = "";
                     richTextBoxMessageEnd.Text = "";
                     date.Value = DateTime.Today;
                     richTextBoxAuthors.Text = "";
                     //Mostramos panel para que el usuario añada categorias.
-                    tableLayoutPanel24.Visible = true;
+                    tableLayoutPanelCategory.Visible = true;
                     //Organization.
                     textBoxOrg.Text = "";
                     //Password.
@@ -50,7 +50,7 @@ namespace Surveys_Admin.Forms
                 case "deleteSurvey":
                     labelTitleSurvey.Text = "Eliminar Encuesta";
                     pictureBoxSurvey.Image = Surveys_Admin.Properties.Resources.delsurvey48;
-                    label1.Text = "A continuación se muestran los datos de la encuesta seleccionada.";
+                    labelInfoSurvey.Text = "A continuación se muestran los datos de la encuesta seleccionada.";
                     //Actualizamos el botón de siguiente con la etiqueta Eliminar.
                     buttonSurveyOk.Text = "Eliminar";
                     buttonSurveyOk.Image = Surveys_Admin.Properties.Resources.trashcan_full;
@@ -73,7 +73,7 @@ namespace Surveys_Admin.Forms
                 case "editSurvey":
                     labelTitleSurvey.Text = "Modificar Encuesta";
                     pictureBoxSurvey.Image = Surveys_Admin.Properties.Resources.editSurvey48;
-                    label1.Text = "Modifique los datos que desee de la encuesta seleccionada.";
+                    labelInfoSurvey.Text = "Modifique los datos que desee de la encuesta seleccionada.";
                     Category[] cat = ccat.listCategories(csurv.surv.MyIdSurvey);
                     // Editing tolerates a survey with no category and then leaves the category
                     // list unchanged.
@@ -116,7 +116,7 @@ namespace Surveys_Admin.Forms
             // edit mode, they are not lost to the clearing done above.
             if (tipo.Equals("deleteSurvey") || tipo.Equals("editSurvey"))
             {
-                tableLayoutPanel24.Visible = false;
+                tableLayoutPanelCategory.Visible = false;
                 textBoxTitle.Text = s.MyTitle;
                 richTextBoxDesc.Text = s.MyDescription;
                 richTextBoxMessageEnd.Text = s.MyEndMessage;
@@ -136,7 +136,7 @@ namespace Surveys_Admin.Forms
                 case "editSurvey":
                     labelTitleBlocks.Text = "Nuevo Bloque";
                     pictureBoxBlocks.Image = Surveys_Admin.Properties.Resources.newblock48;
-                    label5.Text = "Introduzca los datos del Bloque.";
+                    labelInfoBlocks.Text = "Introduzca los datos del Bloque.";
                     textBoxTitleBl.Text = "";
                     richTextBoxDescBl.Text = "";
                     buttonBlockOK.Text = "Añadir";
@@ -150,7 +150,7 @@ namespace Surveys_Admin.Forms
                 case "editBlock":
                     labelTitleBlocks.Text = "Modificar Bloque";
                     pictureBoxBlocks.Image = Surveys_Admin.Properties.Resources.editBlock48;
-                    label5.Text = "Modifique los datos del Bloque que ha seleccionado.";
+                    labelInfoBlocks.Text = "Modifique los datos del Bloque que ha seleccionado.";
                     textBoxTitleBl.Text = bl.MyTitle;
                     richTextBoxDescBl.Text = bl.MyDescription;
                     buttonBlockOK.Text = "Modificar";
@@ -376,7 +376,7 @@ namespace Surveys_Admin.Forms
             {
                 case 0:
                     this.panelResponse.Visible = false;
-                    label35.Text = "Nueva Pregunta";
+                    labelTitleQuestions.Text = "Nueva Pregunta";
                     pictureBoxQuestions.Image = Surveys_Admin.Properties.Resources.nquestion48;
                     buttonNewQuestion.Text = "Nueva Pregunta";
                     buttonNewQuestion.Image = Surveys_Admin.Properties.Resources.nquestion22;
@@ -920,7 +920,7 @@ namespace Surveys_Admin.Forms
                 }
 
                 this.loadResponses(data);
-                label35.Text = "Modificar Pregunta";
+                labelTitleQuestions.Text = "Modificar Pregunta";
                 pictureBoxQuestions.Image = Surveys_Admin.Properties.Resources.modifyQuestion;
                 buttonNewQuestion.Text = "Modificar Pregunta";
                 buttonNewQuestion.Image = Surveys_Admin.Properties.Resources.editQuestion22;

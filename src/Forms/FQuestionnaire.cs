@@ -38,7 +38,7 @@ namespace Surveys_Admin.Forms
         private TableLayoutPanel tableLayoutPanel4;
         private Label label3;
         public RichTextBox richTextBoxDesc;
-        private Label label1;
+        private Label labelInfoSurvey;
         private TableLayoutPanel tableLayoutPanel5;
         private Label label4;
         private Button buttonNCategory;
@@ -57,7 +57,7 @@ namespace Surveys_Admin.Forms
         private TableLayoutPanel tableLayoutPanel7;
         private TableLayoutPanel tableLayoutPanel8;
         private PictureBox pictureBoxBlocks;
-        private Label label5;
+        private Label labelInfoBlocks;
         private TableLayoutPanel tableLayoutPanel9;
         private Label label6;
         private TableLayoutPanel tableLayoutPanel11;
@@ -184,7 +184,7 @@ namespace Surveys_Admin.Forms
         private GroupBox groupBox1;
         private Label labelTitleSurvey;
         private Label labelTitleBlocks;
-        private Label label35;
+        private Label labelTitleQuestions;
         internal ListView listViewOrdInterval;
         internal NumericUpDown numericUpDownOrdCatListOrder;
         private ContextMenuStrip contextMenuStripTreeGeneral;
@@ -205,12 +205,12 @@ namespace Surveys_Admin.Forms
         private TableLayoutPanel tableLayoutPanel22;
         private Label label9;
         public TextBox textBox1;
-        internal TableLayoutPanel tableLayoutPanel24;
+        internal TableLayoutPanel tableLayoutPanelCategory;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripMenuItem toolStripMenuItemPassword;
         private ToolStripSeparator toolStripSeparator4;
         private ToolStripMenuItem toolStripMenuItemURL;
-        private ToolStripMenuItem ToolStripMenuItemCVS;
+        private ToolStripMenuItem ToolStripMenuItemCSV;
         private ToolStripMenuItem ToolStripMenuItemExcel;
         private ToolStripSeparator toolStripSeparator5;
         private ColumnHeader JumpCatR;

@@ -12,8 +12,8 @@ namespace Surveys_Admin.Forms
 	public 	class FWarning : Form
 	{
 		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.PictureBox pictureBox1;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.PictureBox pictureBoxIcon;
+		private System.Windows.Forms.Label labelMessage;
 		public FQuestionnaire fquest;
 		public int op;
 		private System.Windows.Forms.Button buttonAccept;
@@ -39,22 +39,22 @@ namespace Surveys_Admin.Forms
 		#region InitializeComponent
 		private void InitializeComponent()
 		{
-			this.label1 = new System.Windows.Forms.Label();
+			this.labelMessage = new System.Windows.Forms.Label();
 			this.buttonAccept = new System.Windows.Forms.Button();
 			this.buttonYes = new System.Windows.Forms.Button();
 			this.buttonNo = new System.Windows.Forms.Button();
-			this.pictureBox1 = new System.Windows.Forms.PictureBox();
-			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+			this.pictureBoxIcon = new System.Windows.Forms.PictureBox();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBoxIcon)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// label1
+			// labelMessage
 			// 
-			this.label1.Location = new System.Drawing.Point(74, 9);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(233, 54);
-			this.label1.TabIndex = 4;
-			this.label1.Text = "Introduzca todos los campos del formulario";
-			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelMessage.Location = new System.Drawing.Point(74, 9);
+			this.labelMessage.Name = "labelMessage";
+			this.labelMessage.Size = new System.Drawing.Size(233, 54);
+			this.labelMessage.TabIndex = 4;
+			this.labelMessage.Text = "Introduzca todos los campos del formulario";
+			this.labelMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// buttonAccept
 			// 
@@ -98,14 +98,14 @@ namespace Surveys_Admin.Forms
 			this.buttonNo.Click += new System.EventHandler(this.buttonAccept_Click);
 			this.buttonNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.escape_KeyPress);
 			// 
-			// pictureBox1
+			// pictureBoxIcon
 			// 
-			this.pictureBox1.Image = global::Surveys_Admin.Properties.Resources.warning;
-			this.pictureBox1.Location = new System.Drawing.Point(14, 15);
-			this.pictureBox1.Name = "pictureBox1";
-			this.pictureBox1.Size = new System.Drawing.Size(48, 48);
-			this.pictureBox1.TabIndex = 0;
-			this.pictureBox1.TabStop = false;
+			this.pictureBoxIcon.Image = global::Surveys_Admin.Properties.Resources.warning;
+			this.pictureBoxIcon.Location = new System.Drawing.Point(14, 15);
+			this.pictureBoxIcon.Name = "pictureBoxIcon";
+			this.pictureBoxIcon.Size = new System.Drawing.Size(48, 48);
+			this.pictureBoxIcon.TabIndex = 0;
+			this.pictureBoxIcon.TabStop = false;
 			// 
 			// FWarning
 			// 
@@ -116,12 +116,12 @@ namespace Surveys_Admin.Forms
 			this.Controls.Add(this.buttonYes);
 			this.Controls.Add(this.buttonNo);
 			this.Controls.Add(this.buttonAccept);
-			this.Controls.Add(this.label1);
-			this.Controls.Add(this.pictureBox1);
+			this.Controls.Add(this.labelMessage);
+			this.Controls.Add(this.pictureBoxIcon);
 			this.Name = "FWarning";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Aviso";
-			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBoxIcon)).EndInit();
 			this.ResumeLayout(false);
 		}
 		#endregion
@@ -143,21 +143,21 @@ namespace Surveys_Admin.Forms
 			
 			InitializeComponent();
 			this.op=op;
-			label1.Text=message;
+			labelMessage.Text=message;
 			if(op==1){
-				pictureBox1.Image=global::Surveys_Admin.Properties.Resources.error;
+				pictureBoxIcon.Image=global::Surveys_Admin.Properties.Resources.error;
 				this.Text="Error";
 			}else if(op==2){
-				pictureBox1.Image=global::Surveys_Admin.Properties.Resources.information;
+				pictureBoxIcon.Image=global::Surveys_Admin.Properties.Resources.information;
 				this.Text="Información";
 			}else if(op==7){
-				pictureBox1.Image=global::Surveys_Admin.Properties.Resources.backup48;
+				pictureBoxIcon.Image=global::Surveys_Admin.Properties.Resources.backup48;
 				this.Text="Backup";
 			}else if(op==8){
-				pictureBox1.Image=global::Surveys_Admin.Properties.Resources.network;
+				pictureBoxIcon.Image=global::Surveys_Admin.Properties.Resources.network;
 				this.Text="Copiar URL";
 			}else if(op==9){
-				pictureBox1.Image=global::Surveys_Admin.Properties.Resources.public48;
+				pictureBoxIcon.Image=global::Surveys_Admin.Properties.Resources.public48;
 				this.Text="Publicar Encuesta en Web";
 				buttonNo.Size=new System.Drawing.Size(93,26);
 				buttonNo.Location=new System.Drawing.Point(75,71);
@@ -172,10 +172,10 @@ namespace Surveys_Admin.Forms
 				this.buttonAccept.Visible=false;
 				if(op==6){
 					this.Text="Desbloquear Encuesta";
-					pictureBox1.Image=global::Surveys_Admin.Properties.Resources.unlock48;
+					pictureBoxIcon.Image=global::Surveys_Admin.Properties.Resources.unlock48;
 				}else if(op<8){
 					this.Text="Eliminar";
-					pictureBox1.Image=global::Surveys_Admin.Properties.Resources.papelera;
+					pictureBoxIcon.Image=global::Surveys_Admin.Properties.Resources.papelera;
 				}
 			}else{
 				this.buttonNo.Visible=false;

@@ -31,8 +31,8 @@ namespace Surveys_Admin.Synchronize
 		/// </summary>
 		public void sendInfoSurveys()
 		{
-			SurveysController fc=new SurveysController(fques);
-			string path= fc.getAllSurveys();
+			SurveysController csurv=new SurveysController(fques);
+			string path= csurv.getAllSurveys();
 			sendFile(path,"all_surveys.xml");
 			//borramos el fichero temporal que hemos creado
 			if(File.Exists(path)){
@@ -57,14 +57,14 @@ namespace Surveys_Admin.Synchronize
 			// The device's survey_select.txt is saved here as survey_select.xml and then deleted
 			// from the device. A second call finds nothing unless the device writes it again.
 			if(receiveFile(file,"survey_select.txt")){
-				SurveysController fc=new SurveysController(fques);
+				SurveysController csurv=new SurveysController(fques);
 				// The returned value names the generated file, so the local and device names are
 				// both survey_<value>.xml.
-				string pathToOpen=fc.getFileSurvey(file);
-				sendFile(path+"\\survey_"+pathToOpen+".xml","survey_"+pathToOpen+".xml");
+				string idsurvey=csurv.getFileSurvey(file);
+				sendFile(path+"\\survey_"+idsurvey+".xml","survey_"+idsurvey+".xml");
 				//eliminamos el fichero temporal que hemos creado
-				if(File.Exists(path +"\\survey_" + pathToOpen + ".xml")){
-					File.Delete(path +"\\survey_" + pathToOpen + ".xml");
+				if(File.Exists(path +"\\survey_" + idsurvey + ".xml")){
+					File.Delete(path +"\\survey_" + idsurvey + ".xml");
 				}
 			}
 		}

@@ -83,13 +83,13 @@ namespace Surveys_Admin.Tests
 				string semicolon = temp("puntoycoma.csv"), comma = temp("coma.csv"), excel = temp("resultados.xls");
 				using (Ui.Dialogs d = new Ui.Dialogs(save(semicolon), separator("radioButtonSemicolon"), "Aceptar"))
 				{
-					menu(f, s, "ToolStripMenuItemCVS");
+					menu(f, s, "ToolStripMenuItemCSV");
 					Assert.Contains(d.Seen, x => x.Contains("La encuesta se ha exportado correctamente."));
 				}
 				Assert.Equal(new[] { "¿Qué edad tiene?;Ciudad de residencia", "34;Sevilla", "61;Vigo, Pontevedra" }, File.ReadAllLines(semicolon, Encoding.UTF8));
 				using (Ui.Dialogs d = new Ui.Dialogs(save(comma), separator("radioButtonComma"), "Aceptar"))
 				{
-					menu(f, s, "ToolStripMenuItemCVS");
+					menu(f, s, "ToolStripMenuItemCSV");
 				}
 				// A field holding the separator is quoted, so the rows still split into the questions.
 				Assert.Equal(new[] { "¿Qué edad tiene?,Ciudad de residencia", "34,Sevilla", "61,\"Vigo, Pontevedra\"" }, File.ReadAllLines(comma, Encoding.UTF8));
@@ -126,7 +126,7 @@ namespace Surveys_Admin.Tests
 				Assert.DoesNotContain("/Filter", content);
 				Assert.Contains("(1. ¿Qué edad tiene?) Tj", content);
 				Assert.Contains("(2. Ciudad de residencia) Tj", content);
-				foreach (string item in new[] { "ToolStripMenuItemCVS", "ToolStripMenuItemExcel" })
+				foreach (string item in new[] { "ToolStripMenuItemCSV", "ToolStripMenuItemExcel" })
 				{
 					using (Ui.Dialogs d = new Ui.Dialogs("Aceptar"))
 					{

@@ -59,7 +59,7 @@ namespace Surveys_Admin.Tests
 		{
 			Ui.Find<TextBox>(fc, "textBoxLogin").Text = login;
 			Ui.Find<TextBox>(fc, "textBoxPwd").Text = password;
-			Ui.Find<Button>(fc, "button1").PerformClick();
+			Ui.Find<Button>(fc, "buttonConnect").PerformClick();
 		}
 
 		/// <summary>Starts as Program.Main does: the main window, signed in through FConnection.</summary>
