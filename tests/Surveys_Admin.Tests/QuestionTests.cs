@@ -291,7 +291,7 @@ namespace Surveys_Admin.Tests
 					Assert.Contains("No pueden existir dos preguntas que tengan el mismo valor para el orden", d.Seen[2]);
 					Assert.Contains("El limite inferior no puede ser mayor que el límite superior del intervalo", d.Seen[3]);
 				}
-				Assert.Equal(0, f.listViewOrdInterval.Items.Count);
+				Assert.Empty(f.listViewOrdInterval.Items);
 				Assert.Empty(questions(f, 0));
 				f.Dispose();
 			});
